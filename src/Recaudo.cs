@@ -8,7 +8,7 @@ namespace sytedor
 	/// <summary>
 	/// Screen for loading and saving one machine's collection meter readings.
 	/// </summary>
-	public class Contadores : System.Windows.Forms.Form
+	public class Recaudo : System.Windows.Forms.Form
 	{
 		private System.Windows.Forms.Panel panel1;
 		private System.Windows.Forms.TextBox TxtCancel;
@@ -49,7 +49,7 @@ namespace sytedor
 
 		private System.ComponentModel.IContainer components = null;
 
-		public Contadores()
+		public Recaudo()
 		{
 			InitializeComponent();
 		}
@@ -234,7 +234,7 @@ namespace sytedor
 		/// </summary>
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Contadores));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Recaudo));
 			this.panel1 = new System.Windows.Forms.Panel();
 			this.TxtCancel = new System.Windows.Forms.TextBox();
 			this.label8 = new System.Windows.Forms.Label();
@@ -456,8 +456,8 @@ namespace sytedor
 			base.Controls.Add(this.button1);
 			base.Controls.Add(this.panel1);
 			base.Controls.Add(this.panel2);
-			base.Name = "Contadores";
-			this.Text = "Contadores";
+			base.Name = "Recaudo";
+			this.Text = "Recaudo";
 			this.panel1.ResumeLayout(false);
 			this.panel2.ResumeLayout(false);
 			this.panel3.ResumeLayout(false);
