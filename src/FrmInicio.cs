@@ -201,6 +201,7 @@ namespace sytedor
                 clsDefiniciones.vp_IdNego = vec_str1[1].ToString();
                 clsDefiniciones.vp_NegoNombre = vec_str1[2].ToString();
                 clsDefiniciones.vp_IdEmpresa = this.TxtEmpresa.Text;
+                clsParametros.bl_login = true;
 
                 frmMaquina objfrmTMaquina = new frmMaquina();
 

@@ -32,7 +32,7 @@ namespace sytedor
 
 			// Login runs modally before the menu appears. When it leaves clsParametros.bl_login
 			// false, the menu is closed from the constructor.
-			Login login = new Login();
+			FrmInicio login = new FrmInicio();
 			login.ShowDialog();
 			if( clsParametros.bl_login == false )this.Close();
 		}

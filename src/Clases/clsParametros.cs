@@ -2,7 +2,7 @@ using System;
 
 namespace sytedor.Clases
 {
-    public static class clsParametros
+    public static partial class clsParametros
     {
 
         public static String str_direccion_conexion;
