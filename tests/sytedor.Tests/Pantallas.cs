@@ -17,6 +17,8 @@ namespace sytedor.Tests
     {
         private const BindingFlags Privado = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
+        private static int anidadas;
+
         protected Pantallas()
         {
             Datos.Conjunto.Clear();
@@ -37,12 +39,19 @@ namespace sytedor.Tests
         protected static List<string> Ejecutar(Action accion, Action<Form> enPantalla = null, DialogResult respuesta = DialogResult.Yes)
         {
             List<string> mensajes = new List<string>();
-            List<Form> atendidas = new List<Form>();
+            List<Form> atendidas = Application.OpenForms.Cast<Form>().ToList();
+            int nivel = ++anidadas;
             Exception falla = null;
             Timer reloj = new Timer();
             reloj.Interval = 20;
             reloj.Tick += delegate
             {
+                // Only the innermost run answers: a window belongs to the action that opened it.
+                if (nivel != anidadas)
+                {
+                    return;
+                }
+
                 foreach (Form forma in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (!forma.Modal || !forma.Visible || atendidas.Contains(forma))
@@ -88,6 +97,7 @@ namespace sytedor.Tests
             finally
             {
                 reloj.Dispose();
+                anidadas--;
             }
 
             if (falla != null)
