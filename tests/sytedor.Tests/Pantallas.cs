@@ -60,6 +60,8 @@ namespace sytedor.Tests
                     }
 
                     atendidas.Add(forma);
+
+                    // Mono's message box keeps its text and buttons in these fields.
                     FieldInfo texto = forma.GetType().GetField("msgbox_text", Privado);
                     if (texto != null)
                     {
