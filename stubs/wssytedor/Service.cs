@@ -103,13 +103,13 @@ namespace sytedor.wssytedor
             }
 
             DataRow maquina = Datos.Buscar("maquinas", "idmaq", idmaq, "idnego", idnego);
-            DataRow tipoRow = Datos.Buscar("tipos", "codigo", codigo);
-            if (maquina == null || tipoRow == null || maquina[tipoRow["contador"].ToString()].ToString() != anterior)
+            DataRow operacion = Datos.Buscar("tipos", "codigo", codigo);
+            if (maquina == null || operacion == null || maquina[operacion["contador"].ToString()].ToString() != anterior)
             {
                 return "0|El contador anterior de la maquina ha cambiado";
             }
 
-            maquina[tipoRow["contador"].ToString()] = contador;
+            maquina[operacion["contador"].ToString()] = contador;
             Datos.Conjunto.Tables["movimientos"].Rows.Add(idmaq, numero, tipo, codigo, fecha, valor, contador, anterior, tecnico, caja, idnego, idrecaudo);
             Datos.Guardar();
             return "1|OK";

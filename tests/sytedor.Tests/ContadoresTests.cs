@@ -7,7 +7,7 @@ namespace sytedor.Tests
 
     public class ContadoresTests : Pantallas
     {
-        private static readonly string[] Contadores = { "TxtEntradas", "TxtSalidas", "TxtBilletero", "TxtJack", "TxtCancel" };
+        private static readonly string[] Lecturas = { "TxtEntradas", "TxtSalidas", "TxtBilletero", "TxtJack", "TxtCancel" };
 
         /// <summary>
         /// Signs in, opens Contadores from Slots' Contadores icon and hands it to enContadores.
@@ -32,7 +32,7 @@ namespace sytedor.Tests
                 Assert.Empty(Buscar(contadores, "101"));
                 Assert.Equal("Lucky Sevens", Texto(contadores, "txtjuego"));
                 Assert.Equal("IGT", Texto(contadores, "txtmarca"));
-                Assert.Equal(new[] { "500000", "350000", "120000", "4000", "2500" }, Contadores.Select(caja => Texto(contadores, caja)));
+                Assert.Equal(new[] { "500000", "350000", "120000", "4000", "2500" }, Lecturas.Select(caja => Texto(contadores, caja)));
 
                 Escribir(contadores, "TxtEntradas", "500100");
                 Escribir(contadores, "TxtSalidas", "350050");
