@@ -36,12 +36,11 @@ namespace sytedor.Tests
                 Escribir(slots, "txtNromaquina", string.Empty);
                 Assert.Equal(new[] { "Por favor ingrese un numero valido" }, Ejecutar(() => Clic(slots, "pic_enter")));
 
+                var pulsar = typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                 var letra = new KeyPressEventArgs('a');
                 var digito = new KeyPressEventArgs('7');
-                typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(Control<TextBox>(slots, "txtNromaquina"), new object[] { letra });
-                typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(Control<TextBox>(slots, "txtNromaquina"), new object[] { digito });
+                pulsar.Invoke(Control<TextBox>(slots, "txtNromaquina"), new object[] { letra });
+                pulsar.Invoke(Control<TextBox>(slots, "txtNromaquina"), new object[] { digito });
                 Assert.True(letra.Handled);
                 Assert.False(digito.Handled);
             });
