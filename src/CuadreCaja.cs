@@ -177,7 +177,7 @@ namespace sytedor
 			this.label1.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Bold);
 			this.label1.Location = new System.Drawing.Point(5, 17);
 			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(33, 11);
+			this.label1.Size = new System.Drawing.Size(33, 12);
 			this.label1.Text = "Ing";
 			// 
 			// label10
@@ -195,7 +195,7 @@ namespace sytedor
 			this.label9.ForeColor = System.Drawing.Color.Black;
 			this.label9.Location = new System.Drawing.Point(121, 254);
 			this.label9.Name = "label9";
-			this.label9.Size = new System.Drawing.Size(48, 10);
+			this.label9.Size = new System.Drawing.Size(48, 12);
 			this.label9.Text = "Recaudo";
 			// 
 			// label11
@@ -204,7 +204,7 @@ namespace sytedor
 			this.label11.ForeColor = System.Drawing.Color.Black;
 			this.label11.Location = new System.Drawing.Point(53, 254);
 			this.label11.Name = "label11";
-			this.label11.Size = new System.Drawing.Size(61, 10);
+			this.label11.Size = new System.Drawing.Size(61, 12);
 			this.label11.Text = "Contadores";
 			// 
 			// labContadores

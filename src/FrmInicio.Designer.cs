@@ -109,7 +109,7 @@ namespace sytedor
             this.label2.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Bold);
             this.label2.Location = new System.Drawing.Point(10, 73);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(51, 10);
+            this.label2.Size = new System.Drawing.Size(51, 12);
             this.label2.Text = "Clave:";
             // 
             // label1
@@ -117,7 +117,7 @@ namespace sytedor
             this.label1.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Bold);
             this.label1.Location = new System.Drawing.Point(10, 22);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(67, 10);
+            this.label1.Size = new System.Drawing.Size(67, 12);
             this.label1.Text = "Empresa:";
             // 
             // FrmInicio

@@ -146,7 +146,7 @@ namespace sytedor
             this.label2.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Bold);
             this.label2.Location = new System.Drawing.Point(2, 38);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(83, 11);
+            this.label2.Size = new System.Drawing.Size(83, 12);
             this.label2.Text = "Juego";
             // 
             // label3
@@ -217,14 +217,14 @@ namespace sytedor
             this.txtcontador_anterior.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
             this.txtcontador_anterior.Location = new System.Drawing.Point(120, 86);
             this.txtcontador_anterior.Name = "txtcontador_anterior";
-            this.txtcontador_anterior.Size = new System.Drawing.Size(108, 15);
+            this.txtcontador_anterior.Size = new System.Drawing.Size(108, 17);
             // 
             // txtvalor_pagar
             // 
             this.txtvalor_pagar.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
             this.txtvalor_pagar.Location = new System.Drawing.Point(7, 86);
             this.txtvalor_pagar.Name = "txtvalor_pagar";
-            this.txtvalor_pagar.Size = new System.Drawing.Size(108, 15);
+            this.txtvalor_pagar.Size = new System.Drawing.Size(108, 17);
             // 
             // label7
             // 
@@ -239,7 +239,7 @@ namespace sytedor
             this.label6.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Bold);
             this.label6.Location = new System.Drawing.Point(7, 73);
             this.label6.Name = "label6";
-            this.label6.Size = new System.Drawing.Size(83, 11);
+            this.label6.Size = new System.Drawing.Size(83, 12);
             this.label6.Text = "Valor a Pagar";
             // 
             // txtcontador
