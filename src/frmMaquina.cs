@@ -8,8 +8,8 @@ namespace sytedor
     public partial class frmMaquina : Form
     {
         /// <summary>
-        /// Session state for the selected machine. Maquina holds the machine number that was last
-        /// looked up; Contador holds the counter that was last validated, and stays empty until a
+        /// Session state for the selected machine. Maquina holds the machine number that the last
+        /// lookup found; Contador holds the counter that was last validated, and stays empty until a
         /// validation succeeds. Saving needs both to still match the text boxes.
         /// </summary>
         string Moneda = "0", IdRecaudo="0", IdMaq= "0", Maquina=string.Empty, Contador = string.Empty;
@@ -126,7 +126,6 @@ namespace sytedor
                 objUtil.Activar_Cursor(true);
                 if (txtNromaquina.Text != "")
                 {
-                    Maquina=txtNromaquina.Text;
                     string datos = clsParametros.WmGlWeb.WM_RetornarDatosMaquina(txtNromaquina.Text, clsDefiniciones.vp_IdNego);
                     if (datos != "")
                     {
@@ -142,6 +141,7 @@ namespace sytedor
                             txtjuego.Text = vec[1].ToString();
                             txtmarca.Text = vec[2].ToString();
                             Moneda = vec[3].ToString();
+                            Maquina=txtNromaquina.Text;
                             
                             Llenar_Combox();
                             
@@ -268,6 +268,7 @@ namespace sytedor
             // only after Contadores returns.
             Contadores f = new Contadores();
             f.ShowDialog();
+            f.Dispose();
             
         }
 
@@ -286,6 +287,7 @@ namespace sytedor
             CambiarPass f = new CambiarPass();
             this.Close();
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void txtNromaquina_KeyPress_1(object sender, KeyPressEventArgs e)
@@ -369,7 +371,7 @@ namespace sytedor
                            // This strips the thousands separators added for display before the
                            // value is sent. It depends on the current culture parsing that format.
                            txtvalor_pagar.Text = Convert.ToDecimal(txtvalor_pagar.Text).ToString("");
-                           if (Contador == txtcontador.Text)
+                           if (Contador == txtcontador.Text && Maquina == txtNromaquina.Text)
                            {
                                Mensa = clsParametros.WmGlWeb.WM_GuardarSlorP(IdMaq, Tipo, clsDefiniciones.vp_Fecsistema, txtvalor_pagar.Text, txtcontador.Text, clsDefiniciones.vp_Tecnico, 
                                             txtcontador_anterior.Text , "1", clsDefiniciones.vp_IdNego, IdRecaudo,cmbtipo.SelectedValue.ToString(),txtNromaquina.Text);
@@ -380,12 +382,14 @@ namespace sytedor
                                if (Msn[0] == "-2")
                                {
                                    MessageBox.Show("Por favor verifique la fecha de cierre", "GLoBUS mobile");
+                                   objUtil.Activar_Cursor(false);
                                    menuItem2.Enabled = true;
                                    return;
                                }
                                if (Msn[0] == "-3")
                                {
                                    MessageBox.Show("Por favor ingrese el slot por caja con usuario autorizado", "GLoBUS mobile");
+                                   objUtil.Activar_Cursor(false);
                                    menuItem2.Enabled = true;
                                    return;
                                }
@@ -411,7 +415,7 @@ namespace sytedor
                            }
                            else
                            {
-                               MessageBox.Show("Por favor verifique el contador digitado", "GLoBUS mobile");
+                               MessageBox.Show(Maquina == txtNromaquina.Text ? "Por favor verifique el contador digitado" : "Por favor verifique el numero de maquina", "GLoBUS mobile");
                                objUtil.Activar_Cursor(false);
                                menuItem2.Enabled = true;
                                return;
@@ -433,7 +437,7 @@ namespace sytedor
                        txtNromaquina.Focus();
                    }
                    // Reached after the incomplete-data branches too. The early returns above skip
-                   // it, so they restore the cursor themselves or leave it as is.
+                   // it, so they restore the cursor themselves.
                    objUtil.Activar_Cursor(false);
 
             }

@@ -70,6 +70,7 @@ namespace sytedor.Tests
                 Control<ComboBox>(slots, "cmbtipo").SelectedValue = "J1";
                 Escribir(slots, "txtNromaquina", "102");
                 Assert.Equal(new[] { "Por favor verifique el numero de maquina" }, Ejecutar(() => Clic(slots, "picValContador")));
+                Assert.Equal(new[] { "El Codigo de la máquina no existe", "Por favor verifique el numero de maquina" }, Verificar(slots, "999", "J1", "4100"));
             });
         }
 
@@ -102,6 +103,10 @@ namespace sytedor.Tests
 
                 Escribir(slots, "txtcontador", "120600");
                 Assert.Equal(new[] { "Por favor verifique el contador digitado" }, Ejecutar(() => Clic(slots, "menuItem2")));
+
+                Escribir(slots, "txtcontador", "120500");
+                Escribir(slots, "txtNromaquina", "102");
+                Assert.Equal(new[] { "Por favor verifique el numero de maquina" }, Ejecutar(() => Clic(slots, "menuItem2")));
 
                 Escribir(slots, "txtNromaquina", string.Empty);
                 Assert.Equal(new[] { "Debe digitar el número de la máquina" }, Ejecutar(() => Clic(slots, "menuItem2")));
