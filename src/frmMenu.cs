@@ -31,10 +31,11 @@ namespace sytedor
 			InitializeComponent();
 
 			// Login runs modally before the menu appears. When it leaves clsParametros.bl_login
-			// false, the menu is closed from the constructor.
+			// false, the menu closes as soon as it is shown.
 			FrmInicio login = new FrmInicio();
 			login.ShowDialog();
-			if( clsParametros.bl_login == false )this.Close();
+			login.Dispose();
+			if( clsParametros.bl_login == false )this.Shown += delegate { this.Close(); };
 		}
 
 		/// <summary>
@@ -155,24 +156,28 @@ namespace sytedor
 		{
 			Recaudo frm = new Recaudo ();
 			frm.ShowDialog();
+			frm.Dispose();
 		}
 
 		private void pcContadores_Click(object sender, System.EventArgs e)
 		{
 			Contadores frm = new Contadores ();
 			frm.ShowDialog();
+			frm.Dispose();
 		}
 
 		private void pcSlot_Click(object sender, System.EventArgs e)
 		{
 			frmMaquina frm = new frmMaquina ();
 			frm.ShowDialog();
+			frm.Dispose();
 		}
 
 		private void pcCaja_Click(object sender, System.EventArgs e)
 		{
 			CuadreCaja frm = new CuadreCaja ();
 			frm.ShowDialog();
+			frm.Dispose();
 		}
 
 		private void pcPassword_Click(object sender, System.EventArgs e)

@@ -19,7 +19,10 @@ namespace sytedor.Tests
         [Fact]
         public void MenuClosesItselfWhenSignInFails()
         {
-            Assert.True(Menu("9999").IsDisposed);
+            frmMenu menu = Menu("9999");
+            Application.Run(menu);
+
+            Assert.True(menu.IsDisposed);
         }
 
         [Fact]
