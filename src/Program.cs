@@ -8,9 +8,9 @@ namespace sytedor
     internal static class Program
     {
         /// <summary>
-        /// Main thread is multithreaded apartment, not STA as Windows Forms expects.
+        /// Main thread is a single-threaded apartment, as Windows Forms expects.
         /// </summary>
-        [MTAThread]
+        [STAThread]
         private static void Main()
         {
             System.Windows.Forms.Application.Run(new FrmInicio());
