@@ -473,6 +473,7 @@ namespace sytedor
 			this.Close();
 			frmMaquina NewMaquina = new frmMaquina();
 			NewMaquina.ShowDialog();	
+			NewMaquina.Dispose();
 		}
 
 		private void mnt_salir_Click(object sender, System.EventArgs e)
@@ -590,6 +591,7 @@ namespace sytedor
 			// gone.
 			this.Close();
 			FrmCambiarPass.ShowDialog();		
+			FrmCambiarPass.Dispose();
 		}
 
 		private void txtNromaquina_KeyPress_1(object sender, System.Windows.Forms.KeyPressEventArgs e)

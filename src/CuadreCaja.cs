@@ -320,13 +320,12 @@ namespace sytedor
 				if( txtValorEgr.Text=="" )txtValorEgr.Text = strArray[0].ToString();
 				txtBases.Text = Convert.ToDecimal(strArray[2].ToString()).ToString("#,#"); 
 				if( txtBases.Text=="" )txtBases.Text = strArray[2].ToString();
-				int int_suma;
-				// Balance is income plus float minus expenses, e.g. 500 + 100 - 200 = 400. Here
-				// the fields must parse as Int32, so a decimal value throws.
-				int_suma = Convert.ToInt32(strArray[1].ToString()) + Convert.ToInt32(strArray[2].ToString());
-				int_suma = int_suma - Convert.ToInt32(strArray[0].ToString());
-				txtSaldo.Text = int_suma.ToString("#,#");
-				if( txtSaldo.Text=="" )txtSaldo.Text = int_suma.ToString();			
+				decimal dec_suma;
+				// Balance is income plus float minus expenses, e.g. 500 + 100 - 200 = 400.
+				dec_suma = Convert.ToDecimal(strArray[1].ToString()) + Convert.ToDecimal(strArray[2].ToString());
+				dec_suma = dec_suma - Convert.ToDecimal(strArray[0].ToString());
+				txtSaldo.Text = dec_suma.ToString("#,#");
+				if( txtSaldo.Text=="" )txtSaldo.Text = dec_suma.ToString();			
 			}
 			catch( Exception ex)
 			{
@@ -338,6 +337,7 @@ namespace sytedor
 		{
 			frmMaquina frm = new frmMaquina();
 			frm.ShowDialog();
+			frm.Dispose();
 			// Closing after the modal screen returns drops this screen as well, so the user lands
 			// back on the menu.
 			this.Close();
@@ -347,6 +347,7 @@ namespace sytedor
 		{
 			Contadores frm = new Contadores();
 			frm.ShowDialog();
+			frm.Dispose();
 			this.Close();
 		}
 
@@ -354,6 +355,7 @@ namespace sytedor
 		{
 			Recaudo frm = new Recaudo();
 			frm.ShowDialog();
+			frm.Dispose();
 			this.Close();
 		}
 

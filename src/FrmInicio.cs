@@ -172,7 +172,7 @@ namespace sytedor
                 else
                 {
                     this.objUtil.Activar_Cursor(false);
-                    MessageBox.Show(vec_str[2].ToString(), "GLoBUS mobile");
+                    MessageBox.Show(vec_str.Length > 2 ? vec_str[2].ToString() : rec, "GLoBUS mobile");
                     return;
 
                 }
@@ -207,6 +207,7 @@ namespace sytedor
 
                 // Blocks until machine selection closes, then this form closes too.
                 objfrmTMaquina.ShowDialog();
+                objfrmTMaquina.Dispose();
                 this.Close();
 
 

@@ -196,6 +196,7 @@ namespace sytedor
 		{
 			frmMaquina objmaquina = new frmMaquina();
 			objmaquina.ShowDialog();
+			objmaquina.Dispose();
 			this.Close();
 		}
 
@@ -203,6 +204,7 @@ namespace sytedor
 		{
 			Recaudo objRecaudo = new Recaudo();
 			objRecaudo.ShowDialog();
+			objRecaudo.Dispose();
 			this.Close();
 		}
 
@@ -210,6 +212,7 @@ namespace sytedor
 		{
 			CuadreCaja objCuadreCaja = new CuadreCaja();
 			objCuadreCaja.ShowDialog();
+			objCuadreCaja.Dispose();
 			this.Close();
 		}
 		/// <summary>
@@ -384,6 +387,7 @@ namespace sytedor
 			this.txtNromaquina.Name = "txtNromaquina";
 			this.txtNromaquina.Size = new System.Drawing.Size(112, 18);
 			this.txtNromaquina.TabIndex = 0;
+			this.txtNromaquina.KeyPress += new System.Windows.Forms.KeyPressEventHandler(txtNromaquina_KeyPress);
 			this.label1.Font = new System.Drawing.Font("Tahoma", 7f, System.Drawing.FontStyle.Bold);
 			this.label1.Location = new System.Drawing.Point(7, 4);
 			this.label1.Name = "label1";
