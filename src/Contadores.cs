@@ -49,7 +49,7 @@ namespace sytedor
         /// <summary>
         /// This is the field separator for every service response parsed on this form.
         /// </summary>
-        private char chr_separador = (Convert.ToChar("|"));
+        private char chr_separador = '|';
 		private sytedor.Clases.clsUtil objUtil =new sytedor.Clases.clsUtil();
 
 		public Contadores()
@@ -521,10 +521,10 @@ namespace sytedor
 						// separated by '|'. With fewer than four fields the index throws, and the
 						// catch below reports it.
 						vec = str_respuesta.Split(chr_separador);
-						IdMaq = vec[0].ToString();
-						this.txtjuego.Text  =vec[1].ToString();
-						this.txtmarca.Text  =vec[2].ToString();
-						Moneda              =vec[3].ToString();
+						IdMaq = vec[0];
+						this.txtjuego.Text  =vec[1];
+						this.txtmarca.Text  =vec[2];
+						Moneda              =vec[3];
 						
 						str_respuesta = clsParametros.WmGlWeb.WM_ConsultaContadoresActuales(IdMaq, clsDefiniciones.vp_IdNego);
 						// The counters response has no empty-string check. Field 0 is "OK"

@@ -301,29 +301,29 @@ namespace sytedor
 			{
 				string[] strArray ;
 				char delimiter = '|';
-				dt = wmpokar.WM_Caja(clsDefiniciones.vp_Fecsistema,clsDefiniciones.vp_Tecnico.ToString(),clsDefiniciones.vp_Caja.ToString());
+				dt = wmpokar.WM_Caja(clsDefiniciones.vp_Fecsistema,clsDefiniciones.vp_Tecnico,clsDefiniciones.vp_Caja);
 				// If the DataSet has no "rec_slots" table, the grid is bound to null and shows
 				// nothing.
 				gridCaja.DataSource = dt.Tables["rec_slots"];
 				
-				str_datos = wmpokar.WM_TotalSlots(clsDefiniciones.vp_Fecsistema, clsDefiniciones.vp_Tecnico.ToString(),clsDefiniciones.vp_Caja.ToString());
+				str_datos = wmpokar.WM_TotalSlots(clsDefiniciones.vp_Fecsistema, clsDefiniciones.vp_Tecnico,clsDefiniciones.vp_Caja);
 			
 				// The reply is pipe-separated: field 0 is expenses, 1 is income and 2 is float.
 				// Fewer than three fields throws and reaches the catch.
 				strArray = str_datos.Split(delimiter);
 				// The "#,#" format prints zero as an empty string, so an empty box is refilled
 				// with the raw field.
-				txtValorIng.Text = Convert.ToDecimal(strArray[1].ToString()).ToString("#,#");
-				if( txtValorIng.Text=="" )txtValorIng.Text = strArray[1].ToString();
+				txtValorIng.Text = Convert.ToDecimal(strArray[1]).ToString("#,#");
+				if( txtValorIng.Text=="" )txtValorIng.Text = strArray[1];
  	
-				txtValorEgr.Text = Convert.ToDecimal(strArray[0].ToString()).ToString("#,#"); 
-				if( txtValorEgr.Text=="" )txtValorEgr.Text = strArray[0].ToString();
-				txtBases.Text = Convert.ToDecimal(strArray[2].ToString()).ToString("#,#"); 
-				if( txtBases.Text=="" )txtBases.Text = strArray[2].ToString();
+				txtValorEgr.Text = Convert.ToDecimal(strArray[0]).ToString("#,#"); 
+				if( txtValorEgr.Text=="" )txtValorEgr.Text = strArray[0];
+				txtBases.Text = Convert.ToDecimal(strArray[2]).ToString("#,#"); 
+				if( txtBases.Text=="" )txtBases.Text = strArray[2];
 				decimal dec_suma;
 				// Balance is income plus float minus expenses, e.g. 500 + 100 - 200 = 400.
-				dec_suma = Convert.ToDecimal(strArray[1].ToString()) + Convert.ToDecimal(strArray[2].ToString());
-				dec_suma = dec_suma - Convert.ToDecimal(strArray[0].ToString());
+				dec_suma = Convert.ToDecimal(strArray[1]) + Convert.ToDecimal(strArray[2]);
+				dec_suma = dec_suma - Convert.ToDecimal(strArray[0]);
 				txtSaldo.Text = dec_suma.ToString("#,#");
 				if( txtSaldo.Text=="" )txtSaldo.Text = dec_suma.ToString();			
 			}

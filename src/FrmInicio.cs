@@ -142,37 +142,37 @@ namespace sytedor
 
                 var vec_str = rec.Split(this.chr_separador);
 
-                if (vec_str[0].ToString() == "NO")
+                if (vec_str[0] == "NO")
                 {
                     this.objUtil.Activar_Cursor(false);
-                    MessageBox.Show(vec_str[1].ToString(), "GLoBUS mobile");
+                    MessageBox.Show(vec_str[1], "GLoBUS mobile");
                     return;
 
                 }
-                else if (vec_str[0].ToString() == "SI")
+                else if (vec_str[0] == "SI")
                 {
                     // A non-empty third field on success is only a notice, and sign-in still goes
                     // on.
                     if (vec_str.Length > 2)
                     {
-                        if (vec_str[2].ToString() != "")
+                        if (vec_str[2] != "")
                         {
                             this.objUtil.Activar_Cursor(false);
 
-                            MessageBox.Show(vec_str[2].ToString(), "GLoBUS mobile");
+                            MessageBox.Show(vec_str[2], "GLoBUS mobile");
 
                         }
                     }
 
 
-                    clsDefiniciones.vp_Tecnico = vec_str[1].ToString();
+                    clsDefiniciones.vp_Tecnico = vec_str[1];
 
                 }
 
                 else
                 {
                     this.objUtil.Activar_Cursor(false);
-                    MessageBox.Show(vec_str.Length > 2 ? vec_str[2].ToString() : rec, "GLoBUS mobile");
+                    MessageBox.Show(vec_str.Length > 2 ? vec_str[2] : rec, "GLoBUS mobile");
                     return;
 
                 }
@@ -185,10 +185,10 @@ namespace sytedor
                 var vec_str1 = rec.Split(this.chr_separador);
 
 
-                if (vec_str1[0].ToString() == "NO")
+                if (vec_str1[0] == "NO")
                 {
                     this.objUtil.Activar_Cursor(false);
-                    MessageBox.Show(vec_str1[1].ToString(), "GLoBUS mobile");
+                    MessageBox.Show(vec_str1[1], "GLoBUS mobile");
                     return;
                 }
 
@@ -197,9 +197,9 @@ namespace sytedor
 
                 // Any first field other than NO counts as success. Fields 1 to 3 are the
                 // business-unit id, the name and the system date.
-                clsDefiniciones.vp_Fecsistema = vec_str1[3].ToString();
-                clsDefiniciones.vp_IdNego = vec_str1[1].ToString();
-                clsDefiniciones.vp_NegoNombre = vec_str1[2].ToString();
+                clsDefiniciones.vp_Fecsistema = vec_str1[3];
+                clsDefiniciones.vp_IdNego = vec_str1[1];
+                clsDefiniciones.vp_NegoNombre = vec_str1[2];
                 clsDefiniciones.vp_IdEmpresa = this.TxtEmpresa.Text;
                 clsParametros.bl_login = true;
 
@@ -217,7 +217,7 @@ namespace sytedor
             {
                 // Service and parsing errors both end here, with the cursor restored.
                 this.objUtil.Activar_Cursor(false);
-                MessageBox.Show(ex.Message.ToString(), "GLoBUS mobile");
+                MessageBox.Show(ex.Message, "GLoBUS mobile");
 
             }
 

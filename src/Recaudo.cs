@@ -86,8 +86,8 @@ namespace sytedor
 					// A reply with fewer than two fields throws here and is reported by the catch.
 					vec=str_datos.Split(chr_separador);
 
-					this.txtjuego.Text=vec[0].ToString();
-					this.txtmarca.Text=vec[1].ToString();
+					this.txtjuego.Text=vec[0];
+					this.txtmarca.Text=vec[1];
 
 					str_datos = sytedor.Clases.clsParametros.wmpokarM.WM_CargarDatosRecaudo(this.txtNromaquina.Text);
 
@@ -106,11 +106,11 @@ namespace sytedor
 					{
 						// The collection fields arrive in this order: in, out, bill acceptor,
 						// jackpot, cancelled credits.
-						this.TxtEntradas.Text=vec[0].ToString();
-						this.TxtSalidas.Text=vec[1].ToString();
-						this.TxtBilletero.Text=vec[2].ToString();
-						this.TxtJack.Text=vec[3].ToString();
-						this.TxtCancel.Text=vec[4].ToString();
+						this.TxtEntradas.Text=vec[0];
+						this.TxtSalidas.Text=vec[1];
+						this.TxtBilletero.Text=vec[2];
+						this.TxtJack.Text=vec[3];
+						this.TxtCancel.Text=vec[4];
 						this.TxtEntradas.Focus();
 					}
 					objUtil.Activar_Cursor(false);

@@ -135,12 +135,12 @@ namespace sytedor
                         // The service reports an unknown machine with this literal text in the
                         // first field instead of an empty reply, so both cases show the same
                         // message.
-                        if (vec[0].ToString()!="El numero de maquina no existe")
+                        if (vec[0]!="El numero de maquina no existe")
                         {
-                            IdMaq = vec[0].ToString();
-                            txtjuego.Text = vec[1].ToString();
-                            txtmarca.Text = vec[2].ToString();
-                            Moneda = vec[3].ToString();
+                            IdMaq = vec[0];
+                            txtjuego.Text = vec[1];
+                            txtmarca.Text = vec[2];
+                            Moneda = vec[3];
                             Maquina=txtNromaquina.Text;
                             
                             Llenar_Combox();
@@ -209,13 +209,13 @@ namespace sytedor
                             // with fewer than two fields throws and ends up in the catch message.
                             if (Cad[0] == "OK" && Convert.ToDecimal(Cad[1]) > 0)
                             {
-                                txtvalor_pagar.Text = (Convert.ToDouble(Cad[1])).ToString("#,#");
-                                txtcontador_anterior.Text = (Convert.ToDouble(Cad[3])).ToString("#,#");
+                                txtvalor_pagar.Text = Convert.ToDouble(Cad[1]).ToString("#,#");
+                                txtcontador_anterior.Text = Convert.ToDouble(Cad[3]).ToString("#,#");
                                 // This overwrites the grouped format from the line above, so the
                                 // previous counter is shown without separators. The save sends
                                 // this text back as is.
-                                txtcontador_anterior.Text = (Convert.ToDouble(Cad[3])).ToString("");
-                                IdRecaudo = Cad[2].ToString();
+                                txtcontador_anterior.Text = Convert.ToDouble(Cad[3]).ToString("");
+                                IdRecaudo = Cad[2];
                                 // Recording the counter only on success lets menuItem2_Click_1
                                 // detect when the counter was edited after validation.
                                 Contador = txtcontador.Text;
