@@ -192,7 +192,7 @@ namespace sytedor
                 objUtil.Activar_Cursor(true);
                 if (txtNromaquina.Text != "")
                 {
-                    if (((string)cmbtipo.SelectedValue) != "0")
+                    if ((string)cmbtipo.SelectedValue != "0")
                     {
 
                         // The counter may only be validated for the machine that was actually

@@ -190,9 +190,7 @@ namespace sytedor
 		/// </summary>
 		private void mntsalir_Click(object sender, System.EventArgs e)
 		{
-			DialogResult Result ;
-			Result = MessageBox.Show("Realmente desea salir de la aplicación","sytedor",MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button1);
-			if (Result == DialogResult.Yes){
+			if (MessageBox.Show("Realmente desea salir de la aplicación","sytedor",MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button1) == DialogResult.Yes){
            		this.Dispose ();
 			}
 		}
